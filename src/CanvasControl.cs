@@ -45,6 +45,7 @@ public class CanvasControl : MonoBehaviour
         sjSound = GameObject.Find("sJSound").GetComponent<AudioSource>();
         lampCrahsSound = GameObject.Find("LampCrash").GetComponent<AudioSource>();
         timeSmoth = 0.0f;
+        Advertisement.Initialize(gameId, enableTestMode);
     }
     // Update is called once per frame
     void Update()
