@@ -42,6 +42,7 @@ namespace UnityEngine
             obj.destroyed = true;
             if (obj is GameObject gameObject)
             {
+                gameObject.components.ForEach(c => c.destroyed = true);
                 foreach (var child in gameObject.transform.children)
                 {
                     Destroy(child.gameObject);
