@@ -157,13 +157,7 @@ public class PlayJobTests
     [Fact]
     public void Job20_RunEndOpensGameOverWithTheReward()
     {
-        var game = new Session().NewRun();
-        MainData.bronseCoins = 1;
-        MainData.silverCoins = 2;
-        MainData.goldCoins = 4;
-        MainData.currentFloor = 3;
-        MainData.lives = 0;
-        game.Run("frames 400");
+        var game = EndedRun();
         Assert.Equal(0f, Time.timeScale);
         Assert.True(Shown("GameOverCanvas"));
         Assert.False(Shown("PlayCanvas"));
@@ -181,21 +175,21 @@ public class PlayJobTests
     {
         var game = EndedRun();
         game.Run("click watchAdButton");
-        Assert.Equal(32f, MainData.coinsSum);
+        Assert.Equal(102f, MainData.coinsSum);
         Assert.Equal("Bonuses received!", Text("AdText"));
         game.Run("click watchAdButton");
-        Assert.Equal(32f, MainData.coinsSum);
+        Assert.Equal(102f, MainData.coinsSum);
         Assert.Equal("Only once, do not be greedy", Text("AdText"));
         game.Run("click toBeginButton");
-        Assert.Equal(32f, MainData.coinsCount);
+        Assert.Equal(102f, MainData.coinsCount);
     }
 
     [Fact]
     public void Job22_ToBeginAddsTheRewardSavesAndReloads()
     {
         EndedRun().Run("click toBeginButton", "frames 2");
-        Assert.Equal(16f, PlayerPrefs.GetFloat("CoinsCount"));
-        Assert.Equal(16f, MainData.coinsCount);
+        Assert.Equal(51f, PlayerPrefs.GetFloat("CoinsCount"));
+        Assert.Equal(51f, MainData.coinsCount);
         Assert.True(Shown("NewGameCanvas"));
         Assert.Equal("Attempts: 1 \nBest score: 888", Text("AttemptsText"));
     }
@@ -203,11 +197,7 @@ public class PlayJobTests
     [Fact]
     public void Job23_PauseCreditsTheRewardAndContinueResumes()
     {
-        var game = new Session().NewRun();
-        MainData.bronseCoins = 1;
-        MainData.silverCoins = 2;
-        MainData.goldCoins = 4;
-        MainData.currentFloor = 3;
+        var game = WithCoins(new Session().NewRun());
         game.Run("click pauseButton");
         Assert.Equal(51f, MainData.coinsCount);
         Assert.Equal(51f, PlayerPrefs.GetFloat("CoinsCount"));
@@ -313,14 +303,20 @@ public class PlayJobTests
         Assert.Equal("Menu", Engine.sceneName);
     }
 
-    /// <summary>A run ended on no lives with 1 bronze, 2 silver, 1 gold on floor 2: reward (1 + 4 + 3) x 2 = 16.</summary>
-    static Session EndedRun()
+    /// <summary>1 bronze, 2 silver, 4 gold on floor 3: reward (1 + 4 + 12) x 3 = 51.</summary>
+    static Session WithCoins(Session game)
     {
-        var game = new Session().NewRun();
         MainData.bronseCoins = 1;
         MainData.silverCoins = 2;
-        MainData.goldCoins = 1;
-        MainData.currentFloor = 2;
+        MainData.goldCoins = 4;
+        MainData.currentFloor = 3;
+        return game;
+    }
+
+    /// <summary>A run with those coins ended on no lives.</summary>
+    static Session EndedRun()
+    {
+        var game = WithCoins(new Session().NewRun());
         MainData.lives = 0;
         return game.Run("frames 400");
     }
