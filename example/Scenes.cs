@@ -97,6 +97,7 @@ public static class Scenes
 
         level.PauseCanvas = Make("PauseCanvas");
         Tap("continueButton", level.PauseCanvas, control.GoToGame);
+        Tap("newGameButton", level.PauseCanvas, control.GoToNewGameCanvas);
 
         var upgrade = level.UpdateCanvas = Make("UpgradeCanvas");
         var prices = upgrade.AddComponent<AllTextsInUpgrade>();

@@ -150,10 +150,11 @@ public class CanvasControl : MonoBehaviour
         // Run reward: bronze counts 1, silver 2, gold 3, times the floor; e.g. 4 bronze, 2 silver,
         // 1 gold on floor 10 gives (4+4+3)*10 = 110.
         MainData.coinsSum = (MainData.bronseCoins + MainData.silverCoins * 2 + MainData.goldCoins * 3) * MainData.currentFloor;
-        // coinsSum is also added in GoToNewGameCanvas, so opening pause and then starting a new
-        // game adds it twice.
+        // The reward is saved in case the game is closed here; in memory GoToNewGameCanvas adds it
+        // once, so it is taken back after saving.
         MainData.coinsCount = MainData.coinsCount + MainData.coinsSum;
         lContr.SaveData();
+        MainData.coinsCount = MainData.coinsCount - MainData.coinsSum;
         FindObjectOfType<LevelControl>().PlayCanvas.SetActive(false);
         FindObjectOfType<LevelControl>().UpdateCanvas.SetActive(false);
         FindObjectOfType<LevelControl>().PauseCanvas.SetActive(true);

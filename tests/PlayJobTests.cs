@@ -199,7 +199,6 @@ public class PlayJobTests
     {
         var game = WithCoins(new Session().NewRun());
         game.Run("click pauseButton");
-        Assert.Equal(51f, MainData.coinsCount);
         Assert.Equal(51f, PlayerPrefs.GetFloat("CoinsCount"));
         Assert.True(Shown("PauseCanvas"));
         Assert.False(Playing("Cycles"));
@@ -208,6 +207,10 @@ public class PlayJobTests
         Assert.True(Shown("PlayCanvas"));
         Assert.True(Playing("Cycles"));
         Assert.Equal(1f, Time.timeScale);
+        // Pausing again, then a new game, credits the reward once.
+        game.Run("click pauseButton", "click newGameButton", "frames 2");
+        Assert.Equal(51f, PlayerPrefs.GetFloat("CoinsCount"));
+        Assert.Equal(51f, MainData.coinsCount);
     }
 
     [Fact]
