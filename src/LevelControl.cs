@@ -38,7 +38,7 @@ public class LevelControl : MonoBehaviour
     public void EndRunEndGame()
     {
         MainData.playerIsDead = 1;
-        timeSmoth += Time.deltaTime / 1.9f;
+        timeSmoth += Time.unscaledDeltaTime / 1.9f;
         Time.timeScale = Mathf.SmoothStep(1, 0, timeSmoth) ;
         if(timeSmoth > 0.75f)
         {
