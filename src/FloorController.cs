@@ -219,8 +219,8 @@ public class FloorController : MonoBehaviour
             while (randomRangeForEnemy1Xdirection2 == randomRangeForEnemy1Xdirection | randomRangeForEnemy1Xdirection3 == randomRangeForEnemy1Xdirection);
 
             // Range(0, 2) yields 0 or 1, so exactly one of the two extra enemy types spawns.
-            int Abstraction = UnityEngine.Random.Range(0, 2);
-            switch (Abstraction)
+            int enemyType = UnityEngine.Random.Range(0, 2);
+            switch (enemyType)
             {
                 case 0:
                     CreateFloorEneny2(randomRangeForEnemy1Xdirection2);

@@ -3,12 +3,12 @@ using UnityEngine.UI;
 
 public class MoneyNeedToBuySJ : MonoBehaviour {
 	
-	Text moneyToBuyPJ;
+	Text moneyToBuySJ;
 	
 	// Use this for initialization
 	void Start () 
 	{
-		moneyToBuyPJ = GetComponent<Text> ();
+		moneyToBuySJ = GetComponent<Text> ();
 	}
 	
 	// Update is called once per frame
@@ -19,9 +19,9 @@ public class MoneyNeedToBuySJ : MonoBehaviour {
 		{
 		if(MainData.isRussianTextEnabled == 0)
 			{
-				moneyToBuyPJ.text = string.Empty + MainData.amountToBuySuperJump + " c.";
+				moneyToBuySJ.text = string.Empty + MainData.amountToBuySuperJump + " c.";
 			}else{
-				moneyToBuyPJ.text = string.Empty + MainData.amountToBuySuperJump + " м.";
+				moneyToBuySJ.text = string.Empty + MainData.amountToBuySuperJump + " м.";
 			}
 		}
 		
@@ -29,9 +29,9 @@ public class MoneyNeedToBuySJ : MonoBehaviour {
 		{
 			if(MainData.isRussianTextEnabled == 0)
 			{
-				moneyToBuyPJ.text = "boughted";
+				moneyToBuySJ.text = "boughted";
 			}else{
-				moneyToBuyPJ.text = "куплено";
+				moneyToBuySJ.text = "куплено";
 			}
 		}
 	}

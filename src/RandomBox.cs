@@ -14,9 +14,9 @@ public class RandomBox : MonoBehaviour {
 	{
 	// Random.Range with int arguments excludes the upper bound, so this gives 0 to 5, one case for
 	// each of six sprites.
-	int BOXNumber = UnityEngine.Random.Range (0,6);
+	int boxNumber = UnityEngine.Random.Range (0,6);
 
-		switch (BOXNumber) {
+		switch (boxNumber) {
 		
 		case 0:
 			gameObject.GetComponent<SpriteRenderer>().sprite = box1;

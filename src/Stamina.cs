@@ -31,9 +31,9 @@ public class Stamina : MonoBehaviour {
 	{
 		// The ratio times 8/10 of the screen width gives the bar length, e.g. 50/100 on a 1000 px
 		// screen gives 400 px.
-		float midPosition = MainData.curentStamina / MainData.maxStamina ;
-		float curentPos = midPosition * Screen.width / 10 * 8;
-		staminaRect.width = curentPos;
+		float staminaRatio = MainData.curentStamina / MainData.maxStamina ;
+		float barWidth = staminaRatio * Screen.width / 10 * 8;
+		staminaRect.width = barWidth;
 		GUI.DrawTexture(staminaRect, staminaTexture);
 
 	}

@@ -3,11 +3,11 @@ using UnityEngine.UI;
 
 public class truToDoubleText : MonoBehaviour
 {
-    private Text gC;
+    private Text tryToDoubleText;
     // Start is called before the first frame update
     void Start()
     {
-        gC = gameObject.GetComponent<Text>();
+        tryToDoubleText = gameObject.GetComponent<Text>();
     }
 
     // Update is called once per frame
@@ -16,11 +16,11 @@ public class truToDoubleText : MonoBehaviour
         // Any value other than 0 shows Russian.
         if (MainData.isRussianTextEnabled == 0)
         {
-            gC.text = "Try to double your score";
+            tryToDoubleText.text = "Try to double your score";
         }
         else
         {
-            gC.text = "Попробуй удвоить свой счет";
+            tryToDoubleText.text = "Попробуй удвоить свой счет";
         }
         
     }
