@@ -19,7 +19,7 @@ public class DestroyCoins : MonoBehaviour
     public void destroyThingsIfTheyLowerThanPlayer()
     {
        // Removed when more than 15 units below the player.
-       if(gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").GetComponent<Transform>().transform.position.y - 15f)
+       if(gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").transform.position.y - 15f)
         {
             Destroy(this.gameObject);
         }

@@ -11,7 +11,7 @@ public class DestroyEnemyNotCollider : MonoBehaviour
     public void destroyThingsIfTheyLowerThanPlayer()
     {
         // Removed when more than 15 units below the player.
-        if (gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").GetComponent<Transform>().transform.position.y - 15f)
+        if (gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").transform.position.y - 15f)
         {
             Destroy(this.gameObject);
         }

@@ -21,7 +21,7 @@ public class DestroyMainFloor : MonoBehaviour
     {
         // Floors use a 30-unit gap, twice that of coins and enemies, so they stay below the player
         // longer.
-        if (gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").GetComponent<Transform>().transform.position.y - 30f)
+        if (gameObject.transform.position.y < GameObject.FindGameObjectWithTag("Player").transform.position.y - 30f)
         {
             Destroy(this.gameObject);
         }

@@ -235,19 +235,19 @@ public class FloorController : MonoBehaviour
 
         // upEnemy spawns on every floor except 97, at X offset -5..5 and 1.65 above the floor
         // origin.
-        Instantiate(upEnemy, randomePosition = new Vector2(floorHowGoUp.transform.localPosition.x + UnityEngine.Random.Range(-5, 6), +floorHowGoUp.transform.localPosition.y + 1.65f), floorHowGoUp.transform.rotation);
+        Instantiate(upEnemy, new Vector2(floorHowGoUp.transform.localPosition.x + UnityEngine.Random.Range(-5, 6), floorHowGoUp.transform.localPosition.y + 1.65f), floorHowGoUp.transform.rotation);
 
 
     }
 
     private void CreateFloorEneny1(int range)
     {
-        Instantiate(floorEnemy, randomePosition = new Vector2(floorHowGoUp.transform.localPosition.x + range, floorHowGoUp.transform.localPosition.y - 2.8f), floorHowGoUp.transform.rotation);
+        Instantiate(floorEnemy, new Vector2(floorHowGoUp.transform.localPosition.x + range, floorHowGoUp.transform.localPosition.y - 2.8f), floorHowGoUp.transform.rotation);
     }
 
     private void CreateFloorEneny2(int range2)
     {
-        Instantiate(floorEnemy2, randomePosition = new Vector2(floorHowGoUp.transform.localPosition.x + range2, floorHowGoUp.transform.localPosition.y - 2.8f), floorHowGoUp.transform.rotation);
+        Instantiate(floorEnemy2, new Vector2(floorHowGoUp.transform.localPosition.x + range2, floorHowGoUp.transform.localPosition.y - 2.8f), floorHowGoUp.transform.rotation);
 
     }
 
@@ -256,7 +256,7 @@ public class FloorController : MonoBehaviour
     /// </summary>
     private void CreateFloorEneny3(int range3)
     {
-        Instantiate(floorEnemy3, randomePosition = new Vector2(floorHowGoUp.transform.localPosition.x + range3, floorHowGoUp.transform.localPosition.y - 2.63f), floorHowGoUp.transform.rotation);
+        Instantiate(floorEnemy3, new Vector2(floorHowGoUp.transform.localPosition.x + range3, floorHowGoUp.transform.localPosition.y - 2.63f), floorHowGoUp.transform.rotation);
 
     }
     /// <summary>
@@ -265,7 +265,6 @@ public class FloorController : MonoBehaviour
     /// </summary>
     public Vector3 RandomSpaunCoinsPosition(Vector3 getVector, int RandNumber)
     {
-        getVector = new Vector3(floorHowGoUp.transform.localPosition.x + UnityEngine.Random.Range(-RandNumber, RandNumber), floorHowGoUp.transform.localPosition.y + UnityEngine.Random.Range(-2, 2), floorHowGoUp.transform.localPosition.z);
-        return getVector;
+        return new Vector3(floorHowGoUp.transform.localPosition.x + UnityEngine.Random.Range(-RandNumber, RandNumber), floorHowGoUp.transform.localPosition.y + UnityEngine.Random.Range(-2, 2), floorHowGoUp.transform.localPosition.z);
     }
 }

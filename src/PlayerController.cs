@@ -198,7 +198,7 @@ public class PlayerController : MonoBehaviour {
 		}
 		// The jump button stays hidden for as long as the runner overlaps oil and comes back on
 		// exit.
-		if ((other).tag == "oilEnemy")
+		if (other.tag == "oilEnemy")
 		{
 			jumpButton.SetActive(false);
 			anim.SetBool("inOil", true);
@@ -210,7 +210,7 @@ public class PlayerController : MonoBehaviour {
 		if (other.tag == "AboveTheStairs") {
 			anim.SetBool("onStairs", false);
 		}
-		if ((other).tag == "oilEnemy") 
+		if (other.tag == "oilEnemy") 
 		{
 			anim.SetBool("inOil", false);
 			jumpButton.SetActive(true);
